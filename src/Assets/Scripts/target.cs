@@ -5,25 +5,25 @@ public class target : MonoBehaviour
     int score = 0;
     int miss = 0;
     int missedInARow = 0;
-    float vertcalMovement = 0.15f;
+    float verticalMovement = 0.15f;
     float horizontalMovement = 0.15f;
     int missedTimer = 0;
     bool swap = false;
     void Update()
     {
         if (Input.GetKey(KeyCode.W)){
-            if (swap == false){transform.position += new Vector3(0, vertcalMovement, 0);}
+            if (swap == false){transform.position += new Vector3(0, verticalMovement, 0);}
             if(swap == true){
-                transform.position += new Vector3(0,-vertcalMovement,0);
+                transform.position += new Vector3(0,-verticalMovement,0);
             }
         }
         if (Input.GetKey(KeyCode.A)){
             transform.position += new Vector3(-horizontalMovement,0,0);
         }
         if (Input.GetKey(KeyCode.S)){
-            if (swap== false){transform.position += new Vector3(0, -vertcalMovement, 0);}
+            if (swap== false){transform.position += new Vector3(0, -verticalMovement, 0);}
             if (swap == true){
-                transform.position += new Vector3(0,vertcalMovement,0);
+                transform.position += new Vector3(0,verticalMovement,0);
             }
         }
             if (Input.GetKey(KeyCode.D)){
