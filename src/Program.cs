@@ -1,4 +1,4 @@
-// The start: does the Unity engine's part on typed frames.
+// Runs the game on typed frames, doing the Unity engine's part.
 using System;
 using System.Linq;
 using System.Reflection;
